@@ -696,7 +696,7 @@ namespace WindowsApplication1
 				k = 2;
 			}
 			if (chipsize == 7) {
-				romsize = 65535;
+				romsize = 65536;
 				k = 1;
 			}
 			
@@ -762,6 +762,8 @@ namespace WindowsApplication1
 			long loopTo2 = romsize - 1;
 			for (i = 0; i <= loopTo2; i++)
 			{
+				data[i] = Convert.ToByte(LPT_Declare.Inp(finalportselect));
+				
 				LPT_Declare.Out((short) (finalportselect + 2), 33);
 				long loopTo3 = 0;
 				for (diff = loopTo3; diff <= checked(55 * speed); diff++)
@@ -783,8 +785,6 @@ namespace WindowsApplication1
 				{
 					ProgressBar1.Value = checked(ProgressBar1.Value + k);
 				}
-				
-				data[i] = Convert.ToByte(LPT_Declare.Inp(finalportselect));
 				
 				if (i == 1024)
 				{
@@ -820,6 +820,11 @@ namespace WindowsApplication1
 				long loopTo9 = romsize - 1;
 				for (i = 0; i <= loopTo9; i++)
 				{
+					if (checked((data[i]) != LPT_Declare.Inp(finalportselect)))
+					{
+						errorflag = 1;
+					}
+					
 					LPT_Declare.Out((short) (finalportselect + 2), 33);
 					long loopTo10 = 0;
 					for (diff = loopTo10; diff <= checked(55 * speed); diff++)
@@ -844,11 +849,6 @@ namespace WindowsApplication1
 						{
 							ProgressBar2.Value = checked(ProgressBar2.Value + k);
 						}
-					}
-					
-					if (checked((data[i]) != LPT_Declare.Inp(finalportselect)))
-					{
-						errorflag = 1;
 					}
 					
 					long loopTo13 = 0;

@@ -34,6 +34,33 @@ public class Form1Tests
 		Application.DoEvents(); // takes the application's quit message, which no loop of the test's thread would
 	}
 
+	[Fact]
+	public void DumpRomSavesTheChipsImage()
+	{
+		string image = Path.GetTempFileName(), saved = Path.GetTempFileName() + ".bin";
+		byte[] rom = Enumerable.Range(0, 2048).Select(i => (byte)(i % 251)).ToArray();
+		File.WriteAllBytes(image, rom);
+		Environment.SetEnvironmentVariable("ROM_IMAGE", image);
+		using (Form1 form = Start()) {
+			((ComboBox)Member(form, "ComboBox1")).SelectedIndex = 1;
+			((ComboBox)Member(form, "ComboBox2")).SelectedIndex = 0;
+			Assert.Equal(new[] { "Binary copy of ROM is ready to save" }, Click(form, "Button1", saved));
+			Assert.Equal(rom, File.ReadAllBytes(saved));
+		}
+	}
+
+	[Fact]
+	public void DumpRomThroughAPortWithoutTheCardIsNotReadable()
+	{
+		using (Form1 form = Start()) {
+			((ComboBox)Member(form, "ComboBox1")).SelectedIndex = 1;
+			((ComboBox)Member(form, "ComboBox2")).SelectedIndex = 1;
+			Assert.Equal(new[] { "LittleRomDumper" }, Click(form, "Button1"));
+			Assert.Equal(0, ((ProgressBar)Member(form, "ProgressBar1")).Value);
+			Assert.Equal(0, ((ProgressBar)Member(form, "ProgressBar2")).Value);
+		}
+	}
+
 	static Form1 Start()
 	{
 		var form = new Form1();
