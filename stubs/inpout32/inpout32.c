@@ -27,9 +27,10 @@ static void insert_rom(void)
 
 short Inp32(short port)
 {
-	if (port == base() + 2)
+	short card = base();
+	if (port == card + 2)
 		return control;
-	if (port != base())
+	if (port != card)
 		return 0xFF;
 	if (!(control & 32))
 		return data;
@@ -38,9 +39,10 @@ short Inp32(short port)
 
 void Out32(short port, short value)
 {
-	if (port == base())
+	short card = base();
+	if (port == card)
 		data = (unsigned char)value;
-	if (port != base() + 2)
+	if (port != card + 2)
 		return;
 	if ((control & 4) && !(value & 4))
 		counter++;
