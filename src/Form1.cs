@@ -739,6 +739,11 @@ namespace WindowsApplication1
 			{
 				finalportselect = 0x278;
 			}
+			if (finalportselect == 0)
+			{
+				Interaction.MsgBox("ROM was not readable, try another PC port address ,check hardware, or try another ROM");
+				return;
+			}
 			
 			bittick = Convert.ToByte(LPT_Declare.Inp((short) (finalportselect + 2)));
 			bittick = Convert.ToByte(bittick ^ (long)Math.Round(Math.Pow(2, playcount)));
@@ -786,7 +791,7 @@ namespace WindowsApplication1
 					ProgressBar1.Value = checked(ProgressBar1.Value + k);
 				}
 				
-				if (i == 1024)
+				if (i == Math.Min(1024, romsize - 1))
 				{
 					errorflag = 2;
 					for (j = 0; j <= 1023; j++)
@@ -804,7 +809,7 @@ namespace WindowsApplication1
 			}
 			
 			ProgressBar2.Value = 0;
-			for (stmp = Convert.ToInt16(NumericUpDown2.Value), reading = 0; reading <= stmp; reading++)
+			for (stmp = Convert.ToInt16(NumericUpDown2.Value), reading = 0; reading < stmp; reading++)
 			{
 				LPT_Declare.Out((short) (finalportselect + 2), 36);
 				long loopTo7 = 0;
@@ -879,8 +884,14 @@ namespace WindowsApplication1
 					if (0 != string.Compare(savefile.FileName, "", false))
 					{
 						System.IO.FileStream fs = new System.IO.FileStream(savefile.FileName, System.IO.FileMode.Create);
-						fs.Write(data, 0, data.Length - 1);
-						fs.Close();
+						try
+						{
+							fs.Write(data, 0, data.Length - 1);
+						}
+						finally
+						{
+							fs.Close();
+						}
 					}
 				}
 			}

@@ -49,15 +49,26 @@ public class Form1Tests
 		}
 	}
 
-	[Fact]
-	public void DumpRomThroughAPortWithoutTheCardIsNotReadable()
+	[Theory]
+	[InlineData(1, 1, "378")]	// 2k through $3BC, with the card at $378
+	[InlineData(0, 1, "378")]	// 1k through $3BC
+	[InlineData(1, 0, "0")]	// auto, with no card at $3BC, $378 or $278
+	public void DumpRomThroughAPortWithoutTheCardIsNotReadable(int size, int port, string cardBase)
 	{
-		using (Form1 form = Start()) {
-			((ComboBox)Member(form, "ComboBox1")).SelectedIndex = 1;
-			((ComboBox)Member(form, "ComboBox2")).SelectedIndex = 1;
-			Assert.Equal(new[] { "LittleRomDumper" }, Click(form, "Button1"));
-			Assert.Equal(0, ((ProgressBar)Member(form, "ProgressBar1")).Value);
-			Assert.Equal(0, ((ProgressBar)Member(form, "ProgressBar2")).Value);
+		string image = Path.GetTempFileName();
+		File.WriteAllBytes(image, Enumerable.Range(0, 2048).Select(i => (byte)i).ToArray());
+		Environment.SetEnvironmentVariable("ROM_IMAGE", image);
+		Environment.SetEnvironmentVariable("LPT_BASE", cardBase);
+		try {
+			using (Form1 form = Start()) {
+				((ComboBox)Member(form, "ComboBox1")).SelectedIndex = size;
+				((ComboBox)Member(form, "ComboBox2")).SelectedIndex = port;
+				Assert.Equal(new[] { "LittleRomDumper" }, Click(form, "Button1"));
+				Assert.Equal(0, ((ProgressBar)Member(form, "ProgressBar1")).Value);
+				Assert.Equal(0, ((ProgressBar)Member(form, "ProgressBar2")).Value);
+			}
+		} finally {
+			Environment.SetEnvironmentVariable("LPT_BASE", null);
 		}
 	}
 
@@ -75,7 +86,7 @@ public class Form1Tests
 	}
 
 	// Clicks a button of the form and gives the titles of the dialogs it opened: a message box is closed,
-	// a save dialog is answered with savePath.
+	// a save dialog is answered with savePath, or cancelled without one.
 	static string[] Click(Form1 form, string button, string savePath = null)
 	{
 		var titles = new List<string>();
@@ -88,7 +99,7 @@ public class Form1Tests
 			titles.Add(dialog.Text);
 			List<Control> controls = Descendants(dialog).ToList();
 			Button save = controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-			if (save == null) {
+			if (save == null || savePath == null) {
 				dialog.Close();
 				return;
 			}
