@@ -657,8 +657,7 @@ namespace WindowsApplication1
 			long romsize = default(long);
 			
 			long diff = 0;
-			decimal dspeed = NumericUpDown1.Value;
-			short speed = Convert.ToInt16(dspeed);
+			short speed = Convert.ToInt16(NumericUpDown1.Value);
 			
 			speed = Convert.ToInt16(speed + 1);
 			playcount = 3;
@@ -753,36 +752,30 @@ namespace WindowsApplication1
 			
 			//// master clear
 			LPT_Declare.Out((short) (finalportselect + 2), 36);
-			long loopTo = 0;
-			for (diff = loopTo; diff <= checked(55 * speed); diff++)
+			for (diff = 0; diff <= checked(55 * speed); diff++)
 			{
 			}
 			
 			LPT_Declare.Out((short) (finalportselect + 2), 37);
-			long loopTo1 = 0;
-			for (diff = loopTo1; diff <= checked(55 * speed); diff++)
+			for (diff = 0; diff <= checked(55 * speed); diff++)
 			{
 			}
 			
-			long loopTo2 = romsize - 1;
-			for (i = 0; i <= loopTo2; i++)
+			for (i = 0; i <= romsize - 1; i++)
 			{
 				data[i] = Convert.ToByte(LPT_Declare.Inp(finalportselect));
 				
 				LPT_Declare.Out((short) (finalportselect + 2), 33);
-				long loopTo3 = 0;
-				for (diff = loopTo3; diff <= checked(55 * speed); diff++)
+				for (diff = 0; diff <= checked(55 * speed); diff++)
 				{
 				}
 				
 				LPT_Declare.Out((short) (finalportselect + 2), 37);
-				long loopTo4 = 0;
-				for (diff = loopTo4; diff <= checked(55 * speed); diff++)
+				for (diff = 0; diff <= checked(55 * speed); diff++)
 				{
 				}
 				
-				long loopTo5 = 0;
-				for (diff = loopTo5; diff <= checked(55 * speed); diff++)
+				for (diff = 0; diff <= checked(55 * speed); diff++)
 				{
 				}
 				
@@ -802,8 +795,7 @@ namespace WindowsApplication1
 						}
 					}
 				}
-				long loopTo6 = 0;
-				for (diff = loopTo6; diff <= checked(55 * speed); diff++)
+				for (diff = 0; diff <= checked(55 * speed); diff++)
 				{
 				}
 			}
@@ -812,18 +804,15 @@ namespace WindowsApplication1
 			for (stmp = Convert.ToInt16(NumericUpDown2.Value), reading = 0; reading < stmp; reading++)
 			{
 				LPT_Declare.Out((short) (finalportselect + 2), 36);
-				long loopTo7 = 0;
-				for (diff = loopTo7; diff <= checked(55 * speed); diff++)
+				for (diff = 0; diff <= checked(55 * speed); diff++)
 				{
 				}
 				
 				LPT_Declare.Out((short) (finalportselect + 2), 37);
-				long loopTo8 = 0;
-				for (diff = loopTo8; diff <= checked(55 * speed); diff++)
+				for (diff = 0; diff <= checked(55 * speed); diff++)
 				{
 				}
-				long loopTo9 = romsize - 1;
-				for (i = 0; i <= loopTo9; i++)
+				for (i = 0; i <= romsize - 1; i++)
 				{
 					if (checked((data[i]) != LPT_Declare.Inp(finalportselect)))
 					{
@@ -831,18 +820,15 @@ namespace WindowsApplication1
 					}
 					
 					LPT_Declare.Out((short) (finalportselect + 2), 33);
-					long loopTo10 = 0;
-					for (diff = loopTo10; diff <= checked(55 * speed); diff++)
+					for (diff = 0; diff <= checked(55 * speed); diff++)
 					{
 					}
 					
 					LPT_Declare.Out((short) (finalportselect + 2), 37);
-					long loopTo11 = 0;
-					for (diff = loopTo11; diff <= checked(55 * speed); diff++)
+					for (diff = 0; diff <= checked(55 * speed); diff++)
 					{
 					}
-					long loopTo12 = 0;
-					for (diff = loopTo12; diff <= checked(55 * speed); diff++)
+					for (diff = 0; diff <= checked(55 * speed); diff++)
 					{
 					}
 					
@@ -856,8 +842,7 @@ namespace WindowsApplication1
 						}
 					}
 					
-					long loopTo13 = 0;
-					for (diff = loopTo13; diff <= checked(55 * speed); diff++)
+					for (diff = 0; diff <= checked(55 * speed); diff++)
 					{
 					}
 				}
