@@ -652,9 +652,9 @@ namespace WindowsApplication1
 			byte[] data;
 			short reading, portdata = 0, verifycount = 0;
 			long i;
-			short j, k = default(short), stmp, portselection = default(short), playcount;
+			short j, k = 0, stmp, portselection, playcount;
 			byte bittick;
-			long romsize = default(long);
+			long romsize = 0;
 			
 			long diff = 0;
 			short speed = Convert.ToInt16(NumericUpDown1.Value);
@@ -814,7 +814,7 @@ namespace WindowsApplication1
 				}
 				for (i = 0; i <= romsize - 1; i++)
 				{
-					if (checked((data[i]) != LPT_Declare.Inp(finalportselect)))
+					if (data[i] != LPT_Declare.Inp(finalportselect))
 					{
 						errorflag = 1;
 					}
@@ -866,7 +866,7 @@ namespace WindowsApplication1
 				savefile.Title = "Binary copy of ROM is ready to save";
 				if (savefile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					if (0 != string.Compare(savefile.FileName, "", false))
+					if (savefile.FileName != "")
 					{
 						System.IO.FileStream fs = new System.IO.FileStream(savefile.FileName, System.IO.FileMode.Create);
 						try
@@ -891,7 +891,7 @@ namespace WindowsApplication1
 			string helpstring = "Thanks for using the Little ROM dumper software" + "\r" + "\r";
 			helpstring = helpstring + "written by Jordan Hale" + "\r";
 			helpstring = helpstring + "July 2005" + "\r" + "\r";
-			Interaction.MsgBox(helpstring, (Microsoft.VisualBasic.MsgBoxStyle) (MsgBoxStyle.OkOnly | MsgBoxStyle.Information), "About");
+			Interaction.MsgBox(helpstring, MsgBoxStyle.OkOnly | MsgBoxStyle.Information, "About");
 			Hide();
 			Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
 		}
@@ -900,27 +900,27 @@ namespace WindowsApplication1
 		{
 			short selection, portbase = 0;
 			PortAddress = 0x3BC;
-			LPT_Declare.Out((short) (PortAddress + 2), 0 + 33);
+			LPT_Declare.Out((short) (PortAddress + 2), 33);
 			selection = LPT_Declare.Inp((short) (PortAddress + 2));
 			
-			if (selection == 0 + 33)
+			if (selection == 33)
 			{
 				portbase = PortAddress;
 			}
 			
 			PortAddress = 0x378;
-			LPT_Declare.Out((short) (PortAddress + 2), 0 + 33);
+			LPT_Declare.Out((short) (PortAddress + 2), 33);
 			selection = LPT_Declare.Inp((short) (PortAddress + 2));
-			if (selection == 0 + 33)
+			if (selection == 33)
 			{
 				portbase = PortAddress;
 			}
 			
 			PortAddress = 0x278;
-			LPT_Declare.Out((short) (PortAddress + 2), 0 + 33);
+			LPT_Declare.Out((short) (PortAddress + 2), 33);
 			selection = LPT_Declare.Inp((short) (PortAddress + 2));
 			
-			if (selection == 0 + 33)
+			if (selection == 33)
 			{
 				portbase = PortAddress;
 			}
@@ -958,7 +958,7 @@ namespace WindowsApplication1
 			helpstring = helpstring + "\r" + "Click on the dump rom button";
 			helpstring = helpstring + "\r" + "if you see the save file dialog";
 			helpstring = helpstring + "\r" + "then the rom transfer was sucessful";
-			Interaction.MsgBox(helpstring, (Microsoft.VisualBasic.MsgBoxStyle) (MsgBoxStyle.OkOnly | MsgBoxStyle.Information), "About");
+			Interaction.MsgBox(helpstring, MsgBoxStyle.OkOnly | MsgBoxStyle.Information, "About");
 		}
 		
 		private void ListBox4_SelectedIndexChanged(object sender, System.EventArgs e)
