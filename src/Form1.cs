@@ -650,17 +650,17 @@ namespace WindowsApplication1
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
 			byte[] data;
-			short reading, portdata = 0, verifycount = 0;
+			short reading, portfound = 0, verifycount = 0;
 			long i;
-			short j, k = 0, stmp, portselection, playcount;
+			short j, k = 0, stmp, portselection, bitnumber;
 			byte bittick;
 			long romsize = 0;
 			
-			long diff = 0;
+			long delay = 0;
 			short speed = Convert.ToInt16(NumericUpDown1.Value);
 			
 			speed = Convert.ToInt16(speed + 1);
-			playcount = 3;
+			bitnumber = 3;
 			errorflag = 0;
 			
 			short chipsize = Convert.ToInt16(ComboBox1.SelectedIndex);
@@ -706,7 +706,7 @@ namespace WindowsApplication1
 			stmp = Convert.ToInt16(LPT_Declare.Inp((short) (portselection + 2)) & 1);
 			if (stmp == 0)
 			{
-				portdata = portselection;
+				portfound = portselection;
 			}
 			
 			portselection = 0x378;
@@ -714,7 +714,7 @@ namespace WindowsApplication1
 			stmp = Convert.ToInt16(LPT_Declare.Inp((short) (portselection + 2)) & 1);
 			if (stmp == 0)
 			{
-				portdata = portselection;
+				portfound = portselection;
 			}
 			
 			portselection = 0x278;
@@ -722,9 +722,9 @@ namespace WindowsApplication1
 			stmp = Convert.ToInt16(LPT_Declare.Inp((short) (portselection + 2)) & 1);
 			if (stmp == 0)
 			{
-				portdata = portselection;
+				portfound = portselection;
 			}
-			finalportselect = portdata;
+			finalportselect = portfound;
 			
 			if (porttoselect == 1)
 			{
@@ -745,19 +745,19 @@ namespace WindowsApplication1
 			}
 			
 			bittick = Convert.ToByte(LPT_Declare.Inp((short) (finalportselect + 2)));
-			bittick = Convert.ToByte(bittick ^ (long)Math.Round(Math.Pow(2, playcount)));
+			bittick = Convert.ToByte(bittick ^ (long)Math.Round(Math.Pow(2, bitnumber)));
 			
 			ProgressBar1.Value = 0;
 			ProgressBar2.Value = 0;
 			
 			//// master clear
 			LPT_Declare.Out((short) (finalportselect + 2), 36);
-			for (diff = 0; diff <= checked(55 * speed); diff++)
+			for (delay = 0; delay <= checked(55 * speed); delay++)
 			{
 			}
 			
 			LPT_Declare.Out((short) (finalportselect + 2), 37);
-			for (diff = 0; diff <= checked(55 * speed); diff++)
+			for (delay = 0; delay <= checked(55 * speed); delay++)
 			{
 			}
 			
@@ -766,16 +766,16 @@ namespace WindowsApplication1
 				data[i] = Convert.ToByte(LPT_Declare.Inp(finalportselect));
 				
 				LPT_Declare.Out((short) (finalportselect + 2), 33);
-				for (diff = 0; diff <= checked(55 * speed); diff++)
+				for (delay = 0; delay <= checked(55 * speed); delay++)
 				{
 				}
 				
 				LPT_Declare.Out((short) (finalportselect + 2), 37);
-				for (diff = 0; diff <= checked(55 * speed); diff++)
+				for (delay = 0; delay <= checked(55 * speed); delay++)
 				{
 				}
 				
-				for (diff = 0; diff <= checked(55 * speed); diff++)
+				for (delay = 0; delay <= checked(55 * speed); delay++)
 				{
 				}
 				
@@ -795,7 +795,7 @@ namespace WindowsApplication1
 						}
 					}
 				}
-				for (diff = 0; diff <= checked(55 * speed); diff++)
+				for (delay = 0; delay <= checked(55 * speed); delay++)
 				{
 				}
 			}
@@ -804,12 +804,12 @@ namespace WindowsApplication1
 			for (stmp = Convert.ToInt16(NumericUpDown2.Value), reading = 0; reading < stmp; reading++)
 			{
 				LPT_Declare.Out((short) (finalportselect + 2), 36);
-				for (diff = 0; diff <= checked(55 * speed); diff++)
+				for (delay = 0; delay <= checked(55 * speed); delay++)
 				{
 				}
 				
 				LPT_Declare.Out((short) (finalportselect + 2), 37);
-				for (diff = 0; diff <= checked(55 * speed); diff++)
+				for (delay = 0; delay <= checked(55 * speed); delay++)
 				{
 				}
 				for (i = 0; i <= romsize - 1; i++)
@@ -820,15 +820,15 @@ namespace WindowsApplication1
 					}
 					
 					LPT_Declare.Out((short) (finalportselect + 2), 33);
-					for (diff = 0; diff <= checked(55 * speed); diff++)
+					for (delay = 0; delay <= checked(55 * speed); delay++)
 					{
 					}
 					
 					LPT_Declare.Out((short) (finalportselect + 2), 37);
-					for (diff = 0; diff <= checked(55 * speed); diff++)
+					for (delay = 0; delay <= checked(55 * speed); delay++)
 					{
 					}
-					for (diff = 0; diff <= checked(55 * speed); diff++)
+					for (delay = 0; delay <= checked(55 * speed); delay++)
 					{
 					}
 					
@@ -842,7 +842,7 @@ namespace WindowsApplication1
 						}
 					}
 					
-					for (diff = 0; diff <= checked(55 * speed); diff++)
+					for (delay = 0; delay <= checked(55 * speed); delay++)
 					{
 					}
 				}
